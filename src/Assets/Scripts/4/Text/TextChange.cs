@@ -18,10 +18,10 @@ public class TextChange : MonoBehaviour
         resultText.text = "";
         int[] count = new int[33];
 
-        string cipm = originalText.text;
-        for (int i = 0; i < cipm.Length; i++)
+        string cipherText = originalText.text;
+        for (int i = 0; i < cipherText.Length; i++)
         {
-            char c = cipm[i];
+            char c = cipherText[i];
 
             switch (c)
             {
